@@ -10,7 +10,7 @@ namespace ConsoleApplication1
         /// <summary>
         /// Relative path, so it resolves against the current working directory.
         /// </summary>
-        public static string Datei = @"Properties\AssemblyInfo.cs";
+        public static string Datei = @"Properties/AssemblyInfo.cs";
         /// <summary>
         /// For 5 July 2024, Substring(3) keeps "4" and the month is appended unpadded, giving
         /// "1.47.5.*"; the ".*" leaves the revision to the compiler.
