@@ -12,10 +12,10 @@ namespace ConsoleApplication1
         /// </summary>
         public static string Datei = @"Properties/AssemblyInfo.cs";
         /// <summary>
-        /// For 5 July 2024, Substring(3) keeps "4" and the month is appended unpadded, giving
-        /// "1.47.5.*"; the ".*" leaves the revision to the compiler.
+        /// For 5 July 2024, Substring(3) keeps "4" and the month is appended as two digits, giving
+        /// "1.407.5.*"; the ".*" leaves the revision to the compiler.
         /// </summary>
-        public static string Version = "1." + DateTime.Now.Year.ToString().Substring(3) + DateTime.Now.Month + "." + DateTime.Now.Day + ".*";
+        public static string Version = "1." + DateTime.Now.Year.ToString().Substring(3) + DateTime.Now.Month.ToString("00") + "." + DateTime.Now.Day + ".*";
         static void Main(string[] args)
         {
             try
